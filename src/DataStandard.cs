@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Serialization;
 using selraTix.CSV;
 
 
@@ -94,8 +95,22 @@ namespace selraTix.Specimen
         /// <returns></returns>
         public Object GetField(VSP ocd, string fieldName)
         {
-            // Always returns null.
-            return null;
+            Field f = Fields.Find(x => x.Term == fieldName);
+            if (f == null)
+                return null;
+            // Class and OCDTerm name the part and the member as the .ocd file names them.
+            object part = string.IsNullOrEmpty(f.Class) ? ocd : GetMember(ocd, f.Class);
+            return GetMember(part, f.OCDTerm);
+        }
+
+        private static object GetMember(object target, string name)
+        {
+            if (target == null)
+                return null;
+            JsonObjectContract contract = JsonSerializer.CreateDefault().ContractResolver
+                .ResolveContract(target.GetType()) as JsonObjectContract;
+            JsonProperty p = contract?.Properties.GetProperty(name, StringComparison.Ordinal);
+            return p?.ValueProvider.GetValue(target);
         }
 
         /// <summary>
@@ -106,9 +121,9 @@ namespace selraTix.Specimen
         public List<object> GetRow(VSP data)
         { 
             List<object> res = new List<object>();
-            // The loop body is empty, so the row is always empty.
             foreach (Field f in Fields)
             {
+                res.Add(GetField(data, f.Term));
             }
             return res;
         }

@@ -45,7 +45,7 @@ namespace selraTix.Specimen
                 return null ;
             }
             //遍历文件夹
-            IEnumerable<string > files = Directory.EnumerateFiles(conn, "*.OCD", SearchOption.AllDirectories);
+            IEnumerable<string > files = Directory.EnumerateFiles(conn, "*.ocd", SearchOption.AllDirectories);
             foreach(string s in files)
             {
                 // Files that fail to parse load as null and are still added here.

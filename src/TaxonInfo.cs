@@ -16,6 +16,7 @@ namespace selraTix.Specimen
         /// <summary>
         /// 纲
         /// </summary>
+        [Newtonsoft.Json.JsonProperty("class")]
         public string _vsp_class { get; set; }
         /// <summary>
         /// 目

@@ -160,7 +160,7 @@ namespace selraTix.Specimen
             string data_str = File.ReadAllText(fileName, System.Text.Encoding.UTF8);
             try
             {
-                // The file holds "class" rather than "_vsp_class", because ToFile rewrites it.
+                // The file holds "class" rather than "_vsp_class", and TaxonInfo maps it back.
                 VSP file = JsonConvert.DeserializeObject<VSP>(data_str);
                 return file;
 
