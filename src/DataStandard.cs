@@ -103,12 +103,13 @@ namespace selraTix.Specimen
             return GetMember(part, f.OCDTerm);
         }
 
+        private static readonly IContractResolver OcdNames = JsonSerializer.CreateDefault().ContractResolver;
+
         private static object GetMember(object target, string name)
         {
             if (target == null)
                 return null;
-            JsonObjectContract contract = JsonSerializer.CreateDefault().ContractResolver
-                .ResolveContract(target.GetType()) as JsonObjectContract;
+            JsonObjectContract contract = OcdNames.ResolveContract(target.GetType()) as JsonObjectContract;
             JsonProperty p = contract?.Properties.GetProperty(name, StringComparison.Ordinal);
             return p?.ValueProvider.GetValue(target);
         }
