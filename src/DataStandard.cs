@@ -53,8 +53,7 @@ namespace selraTix.Specimen
                     // file.
                     Version = DefineFile;
                     string str_Define = System.IO.File.ReadAllText(DefineFile, System.Text.Encoding.UTF8);
-                    // A file holding the JSON literal null leaves Fields as null.
-                    Fields = JsonConvert.DeserializeObject<List<Field>>(str_Define);
+                    Fields = JsonConvert.DeserializeObject<List<Field>>(str_Define) ?? new List<Field>();
                 }
                 catch (Exception ex)
                 {

@@ -50,7 +50,7 @@ namespace selraTix.Specimen
             }
             // Stores a full .NET type name that DataTable columns can use. Matching is
             // case-insensitive. For example, "Int" becomes "System.Int32", and an unknown name
-            // such as "float" becomes "System.String".
+            // such as "float" becomes "System.String". A full name such as "System.Int32" is kept.
             set 
             {
                 if (string.IsNullOrEmpty(value))
@@ -58,22 +58,24 @@ namespace selraTix.Specimen
                     _DataType = "System.String";
                     return ;
                 }
-                // Setting "System.Int32" itself falls to the default case and becomes
-                // "System.String".
                 string v = value.ToString().ToLower();
                 switch (v)
                 {
                     case "string":
+                    case "system.string":
                         _DataType = "System.String";
                         break;
                     case "int":
+                    case "system.int32":
                         _DataType = "System.Int32";
                         break;
                     case "double":
+                    case "system.double":
                         _DataType = "System.Double";
                         break;
                     case "date":
                     case "datetime":
+                    case "system.datetime":
                         _DataType = "System.DateTime";
                         break;
                     default:

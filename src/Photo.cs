@@ -29,11 +29,10 @@ namespace selraTix.Specimen
                     _FileName = value;
                     try
                     {
-                        // This Bitmap is never disposed, so the image file may stay locked until
-                        // it is finalised.
                         Bitmap b = new Bitmap(_FileName);
                         width = b.Width;
                         height = b.Height;
+                        b.Dispose();
                         string base64 = ImageToBase64(_FileName);
                         if (!string.IsNullOrEmpty(base64))
                         {
@@ -42,9 +41,11 @@ namespace selraTix.Specimen
                     }
                     catch
                     {
-                        // -1 for both sizes marks a file that could not be decoded as an image.
+                        // -1 for both sizes marks a file that could not be decoded as an image, and its
+                        // old data is dropped.
                         width = -1;
                         height = -1;
+                        _Base64 = "";
                     }
                 }
             }
@@ -113,6 +114,8 @@ namespace selraTix.Specimen
             Image image = Image.FromStream(ms);
             //转为Bitmap格式
             Bitmap bitmap = new Bitmap(image);
+            image.Dispose();
+            ms.Dispose();
 
             return bitmap;
         }
@@ -143,6 +146,7 @@ namespace selraTix.Specimen
             {
                 b.Save(fileName, ImageFormat.Bmp);
             }
+            b.Dispose();
 
 
             // A stale file already at this path also counts as success.
@@ -152,11 +156,11 @@ namespace selraTix.Specimen
         {
             try
             {
-                Bitmap bmp = new Bitmap(fileFullName);
                 MemoryStream ms = new MemoryStream();
                 // Every image is re-encoded as JPEG whatever its source format, so PNG
                 // transparency is lost.
-                bmp.Save(ms, ImageFormat.Jpeg);
+                using (Bitmap bmp = new Bitmap(fileFullName))
+                    bmp.Save(ms, ImageFormat.Jpeg);
                 byte[] arr = new byte[ms.Length];
                 ms.Position = 0;
                 ms.Read(arr, 0, (int)ms.Length);

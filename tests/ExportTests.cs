@@ -55,6 +55,9 @@ namespace selraTix.Specimen.Tests
             Assert.Equal(new object[] { "g1", "B001", "Zhang San" }, dt.Rows[0].ItemArray);
             Assert.Equal("Collector", dt.Columns[2].ColumnName);
 
+            File.WriteAllText(define, Newtonsoft.Json.JsonConvert.SerializeObject(ds.Fields));
+            Assert.Equal("System.Int32", new DataStandard(define).Fields[1].DataType);
+
             File.WriteAllText(define, "[{\"Term\":");
             ds = new DataStandard(define);
             Assert.Empty(ds.Fields);
