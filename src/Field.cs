@@ -58,7 +58,7 @@ namespace selraTix.Specimen
                     _DataType = "System.String";
                     return ;
                 }
-                string v = value.ToString().ToLower();
+                string v = value.ToLower();
                 switch (v)
                 {
                     case "string":

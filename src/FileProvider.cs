@@ -38,7 +38,6 @@ namespace selraTix.Specimen
         public List<VSP> Load(string conn)
         {
             List<VSP> res = new List<VSP>();
-            VSP v = new VSP();
             if (!Directory.Exists(conn))
             {
                 // Returns null, not an empty list. DBManager.Add treats that as nothing to add.
@@ -49,8 +48,7 @@ namespace selraTix.Specimen
             foreach(string s in files)
             {
                 // Files that fail to parse load as null and are still added here.
-                VSP f=VSP.Load(s);
-                res.Add(f);
+                res.Add(VSP.Load(s));
             }
             return res;
         }

@@ -161,9 +161,7 @@ namespace selraTix.Specimen
             try
             {
                 // The file holds "class" rather than "_vsp_class", and TaxonInfo maps it back.
-                VSP file = JsonConvert.DeserializeObject<VSP>(data_str);
-                return file;
-
+                return JsonConvert.DeserializeObject<VSP>(data_str);
             }
             catch (Exception)
             {
