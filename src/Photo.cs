@@ -107,9 +107,9 @@ namespace selraTix.Specimen
                 .Replace("data:image/jpg;base64,", "")
                 .Replace("data:image/jpeg;base64,", "");
             //Base64格式转为一个byte[]数组
-            byte[] datearr = Convert.FromBase64String(base64);
+            byte[] bytes = Convert.FromBase64String(base64);
             //从byte[]数组读入到内存中
-            MemoryStream ms = new MemoryStream(datearr);
+            MemoryStream ms = new MemoryStream(bytes);
             //转为image格式
             Image image = Image.FromStream(ms);
             //转为Bitmap格式
